@@ -54,9 +54,7 @@ namespace LF_DEMO
             catch (System.Exception ex)
             {
                 MessageBox.Show("Error by enabling the RFID driver" + "\n" + ex.Message);
-                // Application.Exit does not stop this constructor, so the code below still runs
-                // with a driver that failed to start.
-                Application.Exit();//By not being able to open the RFIDDriver the application won't be able to continue
+                Environment.Exit(1);//By not being able to open the RFIDDriver the application won't be able to continue
             }
             //Test the connection with the LF module
             try
@@ -81,7 +79,7 @@ namespace LF_DEMO
             catch (System.Exception ex)
             {
                 MessageBox.Show("Error by opening the connection with the LF module" + "\n" + ex.Message);
-                Application.Exit();//By not being able to open the connection with the LF module the application won't be able to continue
+                Environment.Exit(1);//By not being able to open the connection with the LF module the application won't be able to continue
             }
         }
 
@@ -486,7 +484,7 @@ namespace LF_DEMO
                         if (_textBoxRWLogin.Text.Length > 0)
                         {
                             //Login with the supplied ID
-                            byte[] arrID = StringToByteArray(_textBoxRWLogin.Text);
+                            byte[] arrID = HexStringToByteArray(_textBoxRWLogin.Text);
                             if (arrID != null)
                             {
                                 error = _reader.Login(arrID);
@@ -539,22 +537,19 @@ namespace LF_DEMO
             {
                 _buttonRWWrite.Enabled = false;
                 string strOffset = _textBoxRWOffset.Text;
-                // Convert.ToUInt32 throws on empty text, so an empty Offset or Nr bytes box ends
-                // in the catch with the conversion message. The "have to be filled" branch further
-                // down is never reached with empty text.
-                uint offset = Convert.ToUInt32(strOffset);
                 string strNrBytes = _textBoxRWNrBytes.Text;
-                uint nrBytesToWrite = Convert.ToUInt32(strNrBytes);
-                //Converts the supplied data into bytes
-                byte[] arrData = HexStringToByteArray(_textBoxRWData.Text);
-                //Data length size has to be twice smaller according to the geometry of the tag. so it has be the Nb of blocks * 4 (which is the nb of bytes per block)
-                if (_textBoxRWData.Text.Length != nrBytesToWrite * 4 * 2)
-                {
-                    throw new Exception("Invalid data length. Nb of characters should be Nb Bytes * 4 (bytes per block) * 2 (for hexadecimal fornat)");
-                }
-
                 if (strOffset.Length > 0 && strNrBytes.Length > 0)
                 {
+                    uint offset = Convert.ToUInt32(strOffset);
+                    uint nrBytesToWrite = Convert.ToUInt32(strNrBytes);
+                    //Converts the supplied data into bytes
+                    byte[] arrData = HexStringToByteArray(_textBoxRWData.Text);
+                    //Data length size has to be twice smaller according to the geometry of the tag. so it has be the Nb of blocks * 4 (which is the nb of bytes per block)
+                    if (_textBoxRWData.Text.Length != nrBytesToWrite * 4 * 2)
+                    {
+                        throw new Exception("Invalid data length. Nb of characters should be Nb Bytes * 4 (bytes per block) * 2 (for hexadecimal fornat)");
+                    }
+
                     byte[] arrCardID = null;
                     //Check if there is a tag before reading it
                     if (_reader.GetCardID(ref arrCardID) == EERROR.NO_ERROR)
@@ -642,9 +637,9 @@ namespace LF_DEMO
         /// <param name="e">Key char pressed</param>
         private void _textBoxRWLogin_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Typed characters are checked one at a time. Control keys such as backspace also fail
-            // the pattern, so they are blocked in this box.
-            if (!Regex.IsMatch(e.KeyChar.ToString(), @"^[0-9a-fA-F]+$"))
+            // Typed characters are checked one at a time. Control keys such as backspace are let
+            // through, as in the offset and nr bytes boxes.
+            if (!Char.IsControl(e.KeyChar) && !Regex.IsMatch(e.KeyChar.ToString(), @"^[0-9a-fA-F]+$"))
             {
                 e.Handled = true;
             }
