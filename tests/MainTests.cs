@@ -187,11 +187,12 @@ public class MainTests : IDisposable
         OnForm(form =>
         {
             ListView list = Get<ListView>(form, "_listScanCard");
+            Func<string[]> shown = () => list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
             Click(form, "_buttonScanCardID");
-            Assert.Equal(new[] { "Hitag2", "4A0012F3C1" }, list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.Equal(new[] { "Hitag2", "4A0012F3C1" }, shown());
             Module();
             Click(form, "_buttonScanCardID");
-            Assert.Equal(new[] { "No tag", "in the field" }, list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.Equal(new[] { "No tag", "in the field" }, shown());
         });
     }
 
