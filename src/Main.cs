@@ -468,59 +468,66 @@ namespace LF_DEMO
             _buttonRWRead.Enabled = false;
             string strOffset = _textBoxRWOffset.Text;
             string strNrBytes = _textBoxRWNrBytes.Text;
-            if (strOffset.Length > 0 && strNrBytes.Length > 0)
+            try
             {
-                byte[] arrData = null;
-                //Check if there is a tag before reading it
-                EERROR error = EERROR.NO_ERROR;
-                if (_reader.GetCardID(ref arrData) == EERROR.NO_ERROR)
+                if (strOffset.Length > 0 && strNrBytes.Length > 0)
                 {
-                    if (arrData.Length == 1 && arrData[0] == (byte)'N')
+                    byte[] arrData = null;
+                    //Check if there is a tag before reading it
+                    EERROR error = EERROR.NO_ERROR;
+                    if (_reader.GetCardID(ref arrData) == EERROR.NO_ERROR)
                     {
-                        MessageBox.Show("No tag in the field");
+                        if (arrData.Length == 1 && arrData[0] == (byte)'N')
+                        {
+                            MessageBox.Show("No tag in the field");
+                        }
+                        else
+                        {
+                            if (_textBoxRWLogin.Text.Length > 0)
+                            {
+                                //Login with the supplied ID
+                                byte[] arrID = HexStringToByteArray(_textBoxRWLogin.Text);
+                                if (arrID != null)
+                                {
+                                    error = _reader.Login(arrID);
+                                    if (error != EERROR.NO_ERROR)
+                                    {
+                                        MessageBox.Show(string.Format("An error happens by logging to the tag [{0}]", error));
+                                    }
+                                }
+                            }
+                            // error is still NO_ERROR when no login was entered, so the read goes
+                            // ahead; a failed login skips the read after its message.
+                            if (error == EERROR.NO_ERROR)
+                            {
+                                //Read from the specified address the specified amount of bytes
+                                arrData = null;
+                                error = _reader.ReadData(Convert.ToUInt32(strOffset), Convert.ToUInt32(strNrBytes), ref arrData);
+                                if (error == EERROR.NO_ERROR)
+                                {
+                                    _textBoxRWData.Text = HexToString(arrData).ToUpper();
+                                }
+                                else
+                                {
+                                    MessageBox.Show(string.Format("An error happens by reading the tag data [{0}]", error));
+                                }
+                            }
+
+                        }
                     }
                     else
                     {
-                        if (_textBoxRWLogin.Text.Length > 0)
-                        {
-                            //Login with the supplied ID
-                            byte[] arrID = HexStringToByteArray(_textBoxRWLogin.Text);
-                            if (arrID != null)
-                            {
-                                error = _reader.Login(arrID);
-                                if (error != EERROR.NO_ERROR)
-                                {
-                                    MessageBox.Show(string.Format("An error happens by logging to the tag [{0}]", error));
-                                }
-                            }
-                        }
-                        // error is still NO_ERROR when no login was entered, so the read goes
-                        // ahead; a failed login skips the read after its message.
-                        if (error == EERROR.NO_ERROR)
-                        {
-                            //Read from the specified address the specified amount of bytes
-                            arrData = null;
-                            error = _reader.ReadData(Convert.ToUInt32(strOffset), Convert.ToUInt32(strNrBytes), ref arrData);
-                            if (error == EERROR.NO_ERROR)
-                            {
-                                _textBoxRWData.Text = HexToString(arrData).ToUpper();
-                            }
-                            else
-                            {
-                                MessageBox.Show(string.Format("An error happens by reading the tag data [{0}]", error));
-                            }
-                        }
-
+                        MessageBox.Show("Error getting card id");
                     }
                 }
                 else
                 {
-                    MessageBox.Show("Error getting card id");
+                    MessageBox.Show("Offset & Nr bytes have to be filled");
                 }
             }
-            else
+            catch (Exception ex)
             {
-                MessageBox.Show("Offset & Nr bytes have to be filled");
+                MessageBox.Show(ex.Message);
             }
             _buttonRWRead.Enabled = true;
         }
