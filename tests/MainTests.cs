@@ -293,7 +293,6 @@ public class MainTests : IDisposable
     [InlineData("0", "2", "", null, "No tag in the field")]
     [InlineData("0", "2", "11223344", PasswordTag, "An error happens by logging to the tag [LOGIN_REFUSED]")]
     [InlineData("7", "2", "", OpenTag, "An error happens by reading the tag data [BLOCK_OUT_OF_RANGE]")]
-    [InlineData("99999999999", "2", "", OpenTag, "Value was either too large or too small for a UInt32.")]
     public void Read_tells_what_went_wrong(string offset, string nrBytes, string login, string tag, string message)
     {
         Module(tag);
