@@ -33,7 +33,7 @@ namespace LF_DEMO
             this._buttonInfoReset = new System.Windows.Forms.Button();
             this._buttonInfoInfo = new System.Windows.Forms.Button();
             this._textBoxInfoVersion = new System.Windows.Forms.TextBox();
-            this._textBoxInfoSerianNr = new System.Windows.Forms.TextBox();
+            this._textBoxInfoSerialNr = new System.Windows.Forms.TextBox();
             this._labelInfoVersion = new System.Windows.Forms.Label();
             this._labelInfoSerialNr = new System.Windows.Forms.Label();
             this._tabPageScan = new System.Windows.Forms.TabPage();
@@ -104,7 +104,7 @@ namespace LF_DEMO
             this._tabPageInfo.Controls.Add(this._buttonInfoReset);
             this._tabPageInfo.Controls.Add(this._buttonInfoInfo);
             this._tabPageInfo.Controls.Add(this._textBoxInfoVersion);
-            this._tabPageInfo.Controls.Add(this._textBoxInfoSerianNr);
+            this._tabPageInfo.Controls.Add(this._textBoxInfoSerialNr);
             this._tabPageInfo.Controls.Add(this._labelInfoVersion);
             this._tabPageInfo.Controls.Add(this._labelInfoSerialNr);
             this._tabPageInfo.Location = new System.Drawing.Point(4, 25);
@@ -139,14 +139,14 @@ namespace LF_DEMO
             this._textBoxInfoVersion.Size = new System.Drawing.Size(130, 23);
             this._textBoxInfoVersion.TabIndex = 3;
             // 
-            // _textBoxInfoSerianNr
+            // _textBoxInfoSerialNr
             // 
-            this._textBoxInfoSerianNr.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this._textBoxInfoSerianNr.Enabled = false;
-            this._textBoxInfoSerianNr.Location = new System.Drawing.Point(92, 60);
-            this._textBoxInfoSerianNr.Name = "_textBoxInfoSerianNr";
-            this._textBoxInfoSerianNr.Size = new System.Drawing.Size(130, 23);
-            this._textBoxInfoSerianNr.TabIndex = 2;
+            this._textBoxInfoSerialNr.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this._textBoxInfoSerialNr.Enabled = false;
+            this._textBoxInfoSerialNr.Location = new System.Drawing.Point(92, 60);
+            this._textBoxInfoSerialNr.Name = "_textBoxInfoSerialNr";
+            this._textBoxInfoSerialNr.Size = new System.Drawing.Size(130, 23);
+            this._textBoxInfoSerialNr.TabIndex = 2;
             // 
             // _labelInfoVersion
             // 
@@ -521,7 +521,7 @@ namespace LF_DEMO
         private System.Windows.Forms.TabPage _tabPageScan;
         private System.Windows.Forms.TabPage _tabPageContScan;
         private System.Windows.Forms.TabPage _tabPageRW;
-        private System.Windows.Forms.TextBox _textBoxInfoSerianNr;
+        private System.Windows.Forms.TextBox _textBoxInfoSerialNr;
         private System.Windows.Forms.Label _labelInfoVersion;
         private System.Windows.Forms.Label _labelInfoSerialNr;
         private System.Windows.Forms.TextBox _textBoxInfoVersion;

@@ -133,7 +133,7 @@ namespace LF_DEMO
             arrData = null;
             if (_reader.GetSerialNumber(ref arrData) == EERROR.NO_ERROR)
             {
-                _textBoxInfoSerianNr.Text = HexToString(arrData);
+                _textBoxInfoSerialNr.Text = HexToString(arrData);
             }
             else
             {

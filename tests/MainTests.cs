@@ -163,7 +163,7 @@ public class MainTests : IDisposable
         {
             Assert.Null(Click(form, "_buttonInfoInfo"));
             Assert.Equal("LF 2.04", Get<TextBox>(form, "_textBoxInfoVersion").Text);
-            Assert.Equal("0a1b2c", Get<TextBox>(form, "_textBoxInfoSerianNr").Text);
+            Assert.Equal("0a1b2c", Get<TextBox>(form, "_textBoxInfoSerialNr").Text);
         });
     }
 
