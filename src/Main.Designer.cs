@@ -58,7 +58,7 @@ namespace LF_DEMO
             this._labelRWData = new System.Windows.Forms.Label();
             this._labelRWLogin = new System.Windows.Forms.Label();
             this._labelRWNrBytes = new System.Windows.Forms.Label();
-            this._labelWROffset = new System.Windows.Forms.Label();
+            this._labelRWOffset = new System.Windows.Forms.Label();
             this._tabPageProtocol = new System.Windows.Forms.TabPage();
             this._textBoxInfo = new System.Windows.Forms.TextBox();
             this._buttonSend = new System.Windows.Forms.Button();
@@ -269,7 +269,7 @@ namespace LF_DEMO
             this._tabPageRW.Controls.Add(this._labelRWData);
             this._tabPageRW.Controls.Add(this._labelRWLogin);
             this._tabPageRW.Controls.Add(this._labelRWNrBytes);
-            this._tabPageRW.Controls.Add(this._labelWROffset);
+            this._tabPageRW.Controls.Add(this._labelRWOffset);
             this._tabPageRW.Location = new System.Drawing.Point(4, 25);
             this._tabPageRW.Name = "_tabPageRW";
             this._tabPageRW.Size = new System.Drawing.Size(227, 194);
@@ -348,12 +348,12 @@ namespace LF_DEMO
             this._labelRWNrBytes.Size = new System.Drawing.Size(64, 20);
             this._labelRWNrBytes.Text = "Nr bytes:";
             // 
-            // _labelWROffset
+            // _labelRWOffset
             // 
-            this._labelWROffset.Location = new System.Drawing.Point(3, 7);
-            this._labelWROffset.Name = "_labelWROffset";
-            this._labelWROffset.Size = new System.Drawing.Size(54, 20);
-            this._labelWROffset.Text = "Offset:";
+            this._labelRWOffset.Location = new System.Drawing.Point(3, 7);
+            this._labelRWOffset.Name = "_labelRWOffset";
+            this._labelRWOffset.Size = new System.Drawing.Size(54, 20);
+            this._labelRWOffset.Text = "Offset:";
             // 
             // _tabPageProtocol
             // 
@@ -538,7 +538,7 @@ namespace LF_DEMO
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.ColumnHeader columnHeader3;
         private System.Windows.Forms.Label _labelRWNrBytes;
-        private System.Windows.Forms.Label _labelWROffset;
+        private System.Windows.Forms.Label _labelRWOffset;
         private System.Windows.Forms.Label _labelRWLogin;
         private System.Windows.Forms.Label _labelRWData;
         private System.Windows.Forms.TextBox _textBoxRWNrBytes;
