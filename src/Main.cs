@@ -21,7 +21,7 @@ namespace LF_DEMO
         /// <summary>
         /// Loaded once from the embedded resource and reused for every beep during continuous scan.
         /// </summary>
-        private System.Media.SoundPlayer _beepinventory = new System.Media.SoundPlayer(new MemoryStream(Properties.Resources.Beep_Inventory));
+        private System.Media.SoundPlayer _beepInventory = new System.Media.SoundPlayer(new MemoryStream(Properties.Resources.Beep_Inventory));
 
         public Main()
         {
@@ -296,7 +296,7 @@ namespace LF_DEMO
                 }
 
                 Display();
-                _beepinventory.Play();//just to let user know that a tag has been read
+                _beepInventory.Play();//just to let user know that a tag has been read
             }
 
         }
